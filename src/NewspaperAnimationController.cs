@@ -1,0 +1,40 @@
+using UnityEngine;
+
+[RequireComponent(typeof(Animator))]
+public class NewspaperAnimationController : MonoBehaviour {
+
+    Animator animator;
+    bool isVisible;
+    System.Action onHideComplete;
+
+    private void Start() {
+        animator = GetComponent<Animator>();
+    }
+
+    public void ToggleNewspaper() {
+
+        if (isVisible) animator.SetTrigger("Hide");
+        else animator.SetTrigger("Show");
+
+        isVisible = !isVisible;
+    }
+
+    public void Show() {
+        animator.SetTrigger("Show");
+    }
+
+    public void Hide() {
+        animator.SetTrigger("Hide");
+        // Clears any Show trigger still pending, so it cannot replay the panel right after hiding.
+        animator.ResetTrigger("Show");
+    }
+
+    public void SetOnHideComplete(System.Action OnHideComplete) {
+        // Replaces any earlier action; only one is kept.
+        onHideComplete = OnHideComplete;
+    }
+
+    public void OnHideComplete() {
+        onHideComplete();
+    }
+}
