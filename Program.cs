@@ -5,7 +5,6 @@ using UnityEngine;
 var newspaper = new NewspaperAnimationController();
 new TimePeriod();
 var clock = TimePeriod.instance;
-var animator = newspaper.GetComponent<Animator>();
 int ticks = 0;
 clock.OnTick += () => ticks++;
 clock.OnPeriodEnd += () => Console.WriteLine($"period {clock.currentPeriod} ends");
@@ -21,5 +20,5 @@ while ((line = Console.ReadLine()) != null) {
         newspaper.SendMessage(words[0], value);
         clock.SendMessage(words[0], value);
     }
-    Console.WriteLine($"{Time.time} s, {ticks} ticks, period {clock.currentPeriod}, triggers: {string.Join(" ", animator.triggers)}");
+    Console.WriteLine($"{Time.time} s, {ticks} ticks, period {clock.currentPeriod}, triggers: {string.Join(" ", newspaper.GetComponent<Animator>().triggers)}");
 }

@@ -21,12 +21,14 @@ public class NewspaperAnimationController : MonoBehaviour {
 
     public void Show() {
         animator.SetTrigger("Show");
+        isVisible = true;
     }
 
     public void Hide() {
         animator.SetTrigger("Hide");
         // Clears any Show trigger still pending, so it cannot replay the panel right after hiding.
         animator.ResetTrigger("Show");
+        isVisible = false;
     }
 
     public void SetOnHideComplete(System.Action OnHideComplete) {
@@ -35,6 +37,6 @@ public class NewspaperAnimationController : MonoBehaviour {
     }
 
     public void OnHideComplete() {
-        onHideComplete();
+        onHideComplete?.Invoke();
     }
 }

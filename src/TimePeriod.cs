@@ -37,6 +37,7 @@ public class TimePeriod : MonoBehaviour
     {
         while (true)
         {
+            while (timeSpeed == 0) yield return new WaitForSeconds(timeToTick);
             // Float division, so speed 2 turns the 5 s wait into 2.5 s.
             yield return new WaitForSeconds(timeToTick / timeSpeed);
             OnTick?.Invoke();

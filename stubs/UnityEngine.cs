@@ -15,19 +15,16 @@ public class Object {
 public class MonoBehaviour : Object {
     object component;
 
-    // As a scene load would.
     public MonoBehaviour() {
         SendMessage("Awake");
         SendMessage("Start");
     }
 
-    // Calls the script's method of that name, if it has one, private ones too.
     public void SendMessage(string methodName, object value = null) {
         GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             ?.Invoke(this, value == null ? null : new[] { value });
     }
 
-    // The script's one component, made the first time it is asked for, as [RequireComponent] promises.
     public T GetComponent<T>() where T : new() => (T)(component ??= new T());
 
     public void StartCoroutine(IEnumerator routine) {
@@ -62,7 +59,6 @@ public static class Time {
         if (routine.MoveNext()) waiting.Enqueue(routine, time + ((WaitForSeconds)routine.Current).seconds);
     }
 
-    // Resumes each waiting coroutine at its wake-up time, in order.
     public static void Advance(float seconds) {
         float end = time + seconds;
         while (waiting.TryPeek(out var routine, out var wake) && wake <= end) {
