@@ -31,9 +31,9 @@ public class NewspaperAnimationController : MonoBehaviour {
         isVisible = false;
     }
 
-    public void SetOnHideComplete(System.Action OnHideComplete) {
+    public void SetOnHideComplete(System.Action onHideComplete) {
         // Replaces any earlier action; only one is kept.
-        onHideComplete = OnHideComplete;
+        this.onHideComplete = onHideComplete;
     }
 
     public void OnHideComplete() {
